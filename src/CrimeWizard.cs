@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Windows.Forms;
 using Cadcorp.SIS.GisLink.Library;
 using Divelements.WizardFramework;
@@ -13,6 +14,60 @@ namespace Crime_Analysis
         {
             P_WEEK,
             P_YEAR
+        }
+
+        private int iOverlay;
+
+        public CrimeWizard()
+        {
+            InitializeComponent();
+            // The list keeps the host's overlay order, so its index is the overlay number.
+            int nOverlays = Loader.SIS.GetInt(2, 0, "_nOverlay&");
+            var loopTo = checked(nOverlays - 1);
+            for (int i = 0; i <= loopTo; i++)
+            {
+                lsPeriodicOverlays.Items.Add(Loader.SIS.GetStr(1, i, "_name$"));
+            }
+            if (nOverlays > 0)
+            {
+                lsPeriodicOverlays.SelectedIndex = 0;
+            }
+        }
+
+        private void lsPeriodicOverlays_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            iOverlay = lsPeriodicOverlays.SelectedIndex;
+            string[] Properties = Loader.SIS.GetStr(1, iOverlay, "_properties$").Split('\t');
+            foreach (ComboBox cbo in new[] { cboDateTimeC, cboEarliestC, cboLatestC })
+            {
+                cbo.Items.Clear();
+                cbo.Items.AddRange(Properties);
+            }
+        }
+
+        private void btnSample_Click(object sender, EventArgs e)
+        {
+            var oChartImage = new ChartImage();
+            oChartImage.picSample.Image = My.Resources.Resources.SampleWeekly;
+            oChartImage.ShowDialog(this);
+        }
+
+        private void pageFields_BeforeMoveNext(object sender, CancelEventArgs e)
+        {
+            // The window method reads the earliest and latest names as cursor fields, so each
+            // must be a plain property name.
+            if (optAoristic.Checked)
+            {
+                foreach (string sName in new[] { cboEarliestC.Text, cboLatestC.Text })
+                {
+                    if (Operators.CompareString(common.GetColumnDataType(sName), "ERR", false) == 0)
+                    {
+                        Interaction.MsgBox("'" + sName + "' is not a property name.", MsgBoxStyle.Exclamation, Text);
+                        e.Cancel = true;
+                        return;
+                    }
+                }
+            }
         }
 
         private void CreateDaysTheme(double[] Summary, bool bSWDPreView)
@@ -152,7 +207,40 @@ namespace Crime_Analysis
             }
         }
 
+        private void CreatePeriodicWeek(string DateAttribute, string Title)
+        {
+            var oWeek = CountPeriodic(DateAttribute);
+            CreateChart(oWeek, HourSums(oWeek), 1, "TITLE HERE", "Simple", false);
+        }
+
         private void CreatePeriodicYear(string DateAttribute, string Title)
+        {
+            var oWeek = CountPeriodic(DateAttribute);
+
+            // Each weekday's total over all 12 months, passed with the grid to the chart.
+            var RowSums = new double[7];
+            checked
+            {
+                int x = 0;
+                do
+                {
+                    int y = 0;
+                    do
+                    {
+                        RowSums[x] += oWeek.Days[x].Months[y];
+                        y += 1;
+                    }
+                    while (y <= 11);
+                    x += 1;
+                }
+                while (x <= 6);
+            }
+
+            CreateChart(oWeek, RowSums, 2, "TITLE HERE", "Simple", false);
+        }
+
+        // Counts each incident of the scan in its weekday, by hour of the day and by month.
+        private Globals.Week CountPeriodic(string DateAttribute)
         {
             // An empty formula scans the whole overlay. Otherwise the text becomes a property
             // filter, and only incidents passing it are listed.
@@ -199,6 +287,7 @@ namespace Crime_Analysis
                         // seven slots directly.
                         int iDay = (int)oDTM.DayOfWeek;
                         int iMonth = oDTM.Month;
+                        oWeek.Days[iDay].Hours[oDTM.Hour] += 1.0D;
                         // Month runs from 1 to 12 and is shifted to a 0-based index.
                         oWeek.Days[iDay].Months[checked(iMonth - 1)] += 1.0D;
                     }
@@ -211,26 +300,7 @@ namespace Crime_Analysis
                 }
             }
 
-            // Each weekday's total over all 12 months, passed with the grid to the chart.
-            var RowSums = new double[7];
-            checked
-            {
-                int x = 0;
-                do
-                {
-                    int y = 0;
-                    do
-                    {
-                        RowSums[x] += oWeek.Days[x].Months[y];
-                        y += 1;
-                    }
-                    while (y <= 11);
-                    x += 1;
-                }
-                while (x <= 6);
-            }
-
-            CreateChart(oWeek, RowSums, 2, "TITLE HERE", "Simple", false);
+            return oWeek;
         }
 
         private void CreateAoristicPeriodic(string Formula, string Title, bool bCreateSWD)
@@ -345,7 +415,12 @@ namespace Crime_Analysis
                 }
             }
 
-            // Each weekday's total over all 24 hours.
+            CreateChart(oWeek, HourSums(oWeek), 1, "TITLE HERE", "Aoristic", bCreateSWD);
+        }
+
+        // Each weekday's total over all 24 hours.
+        private static double[] HourSums(Globals.Week oWeek)
+        {
             var RowSums = new double[7];
             checked
             {
@@ -364,7 +439,103 @@ namespace Crime_Analysis
                 while (x <= 6);
             }
 
-            CreateChart(oWeek, RowSums, 1, "TITLE HERE", "Aoristic", bCreateSWD);
+            return RowSums;
+        }
+
+        // Shares one incident's earliest-to-latest window (OLE dates) over the weekday x hour
+        // slots it covers, each slot getting the part of the window that falls in it.
+        private void CalcPeriodicValues(double dEarliest, double dLatest, Globals.Week oWeek, double dDateTime)
+        {
+            long lEarliest = DateTime.FromOADate(dEarliest).Ticks;
+            long lLatest = DateTime.FromOADate(dLatest).Ticks;
+            if (lLatest <= lEarliest)
+            {
+                // A window with no length counts whole at the date/time, or else at its earliest.
+                if (dDateTime == 0)
+                {
+                    dDateTime = dEarliest;
+                }
+                var oDTM = DateTime.FromOADate(dDateTime);
+                oWeek.Days[(int)oDTM.DayOfWeek].Hours[oDTM.Hour] += 1.0D;
+                return;
+            }
+            long lHour = lEarliest - lEarliest % TimeSpan.TicksPerHour;
+            while (lHour < lLatest)
+            {
+                var oDTM = new DateTime(lHour);
+                long lPart = Math.Min(lHour + TimeSpan.TicksPerHour, lLatest) - Math.Max(lHour, lEarliest);
+                oWeek.Days[(int)oDTM.DayOfWeek].Hours[oDTM.Hour] += (double)lPart / (lLatest - lEarliest);
+                lHour += TimeSpan.TicksPerHour;
+            }
+        }
+
+        // n is 1 for a week of 24 hour slots, 2 for a year of 12 month slots. The chart gets an
+        // overlay of its own: a row of cells per weekday, Sunday on top, and its total beside it.
+        private void CreateChart(Globals.Week oWeek, double[] RowSums, int n, string Title, string kind, bool bCreateSWD)
+        {
+            int iSlots = 24;
+            if (n == 2)
+            {
+                iSlots = 12;
+            }
+            Loader.SIS.CreateOverlay(Title);
+            Loader.SIS.CreateText(0, 9, Title);
+            checked
+            {
+                int iDay = 0;
+                do
+                {
+                    int y = 6 - iDay;
+                    Loader.SIS.CreateText(-3, y, DateAndTime.WeekdayName(iDay + 1, true, FirstDayOfWeek.Sunday));
+                    var loopTo = iSlots - 1;
+                    for (int iSlot = 0; iSlot <= loopTo; iSlot++)
+                    {
+                        Loader.SIS.CreateRectangle(iSlot, y, iSlot + 1, y + 1);
+                        if (n == 1)
+                        {
+                            Loader.SIS.SetFlt(0, 0, "Incidents#", oWeek.Days[iDay].Hours[iSlot]);
+                        }
+                        else
+                        {
+                            Loader.SIS.SetFlt(0, 0, "Incidents#", oWeek.Days[iDay].Months[iSlot]);
+                        }
+                    }
+                    Loader.SIS.CreateRectangle(iSlots + 1, y, iSlots + 2, y + 1);
+                    Loader.SIS.SetFlt(0, 0, "Incidents#", RowSums[iDay]);
+                    iDay += 1;
+                }
+                while (iDay <= 6);
+
+                var loopTo2 = iSlots - 1;
+                for (int iSlot = 0; iSlot <= loopTo2; iSlot++)
+                {
+                    string sHeading = Conversions.ToString(iSlot);
+                    if (n == 2)
+                    {
+                        sHeading = DateAndTime.MonthName(iSlot + 1, true);
+                    }
+                    Loader.SIS.CreateText(iSlot, 7.5, sHeading);
+                }
+                Loader.SIS.CreateText(iSlots + 1, 7.5, "Total");
+            }
+
+            // The theme methods sort the arrays they get, so they run after the items are made.
+            int Rounding = 0;
+            if (Operators.CompareString(kind, "Aoristic", false) == 0)
+            {
+                Rounding = 2;
+            }
+            if (n == 1)
+            {
+                CreateDaysTheme(RowSums, !bCreateSWD);
+                CreateDayLabelTheme(Rounding, !bCreateSWD);
+                CreateHourSlotsLabelTheme(Rounding, !bCreateSWD);
+            }
+            else
+            {
+                CreateMonthSlotsTheme(oWeek);
+                CreateMonthSlotsLabelTheme();
+            }
         }
 
         private void WizardChartPreviewPage_AfterDisplay(object sender, EventArgs e)
