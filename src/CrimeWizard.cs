@@ -58,14 +58,16 @@ namespace Crime_Analysis
             // must be a plain property name.
             if (optAoristic.Checked)
             {
+                string sField = "Earliest";
                 foreach (string sName in new[] { cboEarliestC.Text, cboLatestC.Text })
                 {
                     if (Operators.CompareString(common.GetColumnDataType(sName), "ERR", false) == 0)
                     {
-                        Interaction.MsgBox("'" + sName + "' is not a property name.", MsgBoxStyle.Exclamation, Text);
+                        Interaction.MsgBox(sField + " '" + sName + "' is not a property name.", MsgBoxStyle.Exclamation, Text);
                         e.Cancel = true;
                         return;
                     }
+                    sField = "Latest";
                 }
             }
         }
