@@ -82,7 +82,7 @@ namespace Crime_Analysis
             // The span from the smallest to the largest daily total is cut into three equal bands.
             // For example, totals from 4 to 19 give an interval of 5 and band starts at 4, 9 and
             // 14.
-            object Interval = (Summary[6] - Initial) / 3;
+            double Interval = (Summary[6] - Initial) / 3;
 
             // In preview mode the totals are still sorted but no theme is built or stored.
             if (bSWDPreView == false)
@@ -91,8 +91,8 @@ namespace Crime_Analysis
                 // The three lower bounds are written to the range theme's first three entries,
                 // lowest first, so each brush after them marks a higher band.
                 Loader.SIS.SetFlt(14, 0, "_value#", Initial);
-                Loader.SIS.SetFlt(14, 1, "_value#", Conversions.ToDouble(Operators.AddObject(Initial, Interval)));
-                Loader.SIS.SetFlt(14, 2, "_value#", Conversions.ToDouble(Operators.AddObject(Initial, Operators.MultiplyObject(Interval, 2))));
+                Loader.SIS.SetFlt(14, 1, "_value#", Initial + Interval);
+                Loader.SIS.SetFlt(14, 2, "_value#", Initial + Interval * 2);
 
                 Loader.SIS.SetStr(14, 0, "_pen$", "P_SOLID_0:0:0_0_0");
                 Loader.SIS.SetStr(14, 0, "_brush$", "B_ST_128:255:128_255:255:255");
@@ -134,12 +134,12 @@ namespace Crime_Analysis
             }
             // Same three-band split as the daily theme, taken across every weekday and month cell.
             // For example, Initial 0 and Max 30 give bands starting at 0, 10 and 20.
-            object Interval = (Max - Initial) / 3;
+            double Interval = (Max - Initial) / 3;
 
             Loader.SIS.CreateRangeTheme("Incidents#", 3);
             Loader.SIS.SetFlt(14, 0, "_value#", Initial);
-            Loader.SIS.SetFlt(14, 1, "_value#", Conversions.ToDouble(Operators.AddObject(Initial, Interval)));
-            Loader.SIS.SetFlt(14, 2, "_value#", Conversions.ToDouble(Operators.AddObject(Initial, Operators.MultiplyObject(Interval, 2))));
+            Loader.SIS.SetFlt(14, 1, "_value#", Initial + Interval);
+            Loader.SIS.SetFlt(14, 2, "_value#", Initial + Interval * 2);
 
             Loader.SIS.SetStr(14, 0, "_pen$", "P_SOLID_0:0:0_0_0");
             Loader.SIS.SetStr(14, 0, "_brush$", "B_ST_128:255:128_255:255:255");
