@@ -277,7 +277,7 @@ namespace Crime_Analysis
 
             checked
             {
-                var loopTo = checked(iMapElems - 1);
+                var loopTo = iMapElems - 1;
                 for (int i = 0; i <= loopTo; i++)
                 {
                     try
@@ -291,12 +291,11 @@ namespace Crime_Analysis
                         int iMonth = oDTM.Month;
                         oWeek.Days[iDay].Hours[oDTM.Hour] += 1.0D;
                         // Month runs from 1 to 12 and is shifted to a 0-based index.
-                        oWeek.Days[iDay].Months[checked(iMonth - 1)] += 1.0D;
+                        oWeek.Days[iDay].Months[iMonth - 1] += 1.0D;
                     }
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        var e = ex;
                         ProjectData.ClearProjectError();
                     }
                 }
@@ -345,7 +344,7 @@ namespace Crime_Analysis
 
             checked
             {
-                var loopTo = checked(iMapElems - 1);
+                var loopTo = iMapElems - 1;
                 for (int i = 0; i <= loopTo; i++)
                 {
                     try
@@ -361,9 +360,7 @@ namespace Crime_Analysis
                         // text. Any other attribute is taken as a numeric OLE date.
                         if (sEarliest.EndsWith("$"))
                         {
-                            DateTime myDate;
-                            myDate = DateTime.Parse(row[0]);
-                            dEarliest = myDate.ToOADate();
+                            dEarliest = DateTime.Parse(row[0]).ToOADate();
                         }
                         else
                         {
@@ -375,9 +372,7 @@ namespace Crime_Analysis
                         double dLatest;
                         if (sLatest.EndsWith("$"))
                         {
-                            DateTime myDate;
-                            myDate = DateTime.Parse(row[1]);
-                            dLatest = myDate.ToOADate();
+                            dLatest = DateTime.Parse(row[1]).ToOADate();
                         }
                         else
                         {
@@ -407,7 +402,6 @@ namespace Crime_Analysis
                     catch (Exception ex)
                     {
                         ProjectData.SetProjectError(ex);
-                        var e = ex;
                         ProjectData.ClearProjectError();
                     }
 

@@ -43,8 +43,7 @@ namespace Crime_Analysis
         {
             // Requires at least one word character before the suffix, so "&" alone or an empty
             // string fails.
-            bool flag = new Regex(@"^\w+[\&\#\$\@]$").IsMatch(formula);
-            return flag;
+            return new Regex(@"^\w+[\&\#\$\@]$").IsMatch(formula);
         }
     }
 }
