@@ -352,8 +352,8 @@ namespace Crime_Analysis
                         // Reads the current cursor row as one tab-joined string. The cursor is
                         // only advanced after the try block, so a failed row still moves to the
                         // next one.
-                        var graph = Loader.SIS.GetCursorFieldValues("Incidents", "\t", Conversions.ToString(0));
-                        string[] row = graph.Split('\t');
+                        string sRow = Loader.SIS.GetCursorFieldValues("Incidents", "\t", "0");
+                        string[] row = sRow.Split('\t');
 
                         double dEarliest;
                         // A name ending in "$" marks a string attribute, which is parsed as date
