@@ -8,7 +8,6 @@ namespace Crime_Analysis.My.Resources
     using System.Drawing;
     using System.Globalization;
     using System.Resources;
-    using System.Runtime.CompilerServices;
 
     [DebuggerNonUserCode, StandardModule, HideModuleName, GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     internal sealed class Resources
@@ -22,8 +21,7 @@ namespace Crime_Analysis.My.Resources
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("_49x49", resourceCulture));
-                return (Bitmap) objectValue;
+                return (Bitmap) ResourceManager.GetObject("_49x49", resourceCulture);
             }
         }
 
@@ -31,8 +29,7 @@ namespace Crime_Analysis.My.Resources
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("AComTableQuery", resourceCulture));
-                return (Bitmap) objectValue;
+                return (Bitmap) ResourceManager.GetObject("AComTableQuery", resourceCulture);
             }
         }
 
@@ -40,8 +37,7 @@ namespace Crime_Analysis.My.Resources
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("Aoristic", resourceCulture));
-                return (Bitmap) objectValue;
+                return (Bitmap) ResourceManager.GetObject("Aoristic", resourceCulture);
             }
         }
 
@@ -49,8 +45,7 @@ namespace Crime_Analysis.My.Resources
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("Aoristic32", resourceCulture));
-                return (Icon) objectValue;
+                return (Icon) ResourceManager.GetObject("Aoristic32", resourceCulture);
             }
         }
 
@@ -58,8 +53,7 @@ namespace Crime_Analysis.My.Resources
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("Chart", resourceCulture));
-                return (Bitmap) objectValue;
+                return (Bitmap) ResourceManager.GetObject("Chart", resourceCulture);
             }
         }
 
@@ -67,8 +61,7 @@ namespace Crime_Analysis.My.Resources
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("Chart2", resourceCulture));
-                return (Bitmap) objectValue;
+                return (Bitmap) ResourceManager.GetObject("Chart2", resourceCulture);
             }
         }
 
@@ -76,8 +69,7 @@ namespace Crime_Analysis.My.Resources
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("Hotspot", resourceCulture));
-                return (Bitmap) objectValue;
+                return (Bitmap) ResourceManager.GetObject("Hotspot", resourceCulture);
             }
         }
 
@@ -85,8 +77,7 @@ namespace Crime_Analysis.My.Resources
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("Hotspots", resourceCulture));
-                return (Bitmap) objectValue;
+                return (Bitmap) ResourceManager.GetObject("Hotspots", resourceCulture);
             }
         }
 
@@ -94,8 +85,7 @@ namespace Crime_Analysis.My.Resources
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("PeriodicAndHotspots32", resourceCulture));
-                return (Icon) objectValue;
+                return (Icon) ResourceManager.GetObject("PeriodicAndHotspots32", resourceCulture);
             }
         }
 
@@ -103,8 +93,7 @@ namespace Crime_Analysis.My.Resources
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("PeriodicHotspots", resourceCulture));
-                return (Bitmap) objectValue;
+                return (Bitmap) ResourceManager.GetObject("PeriodicHotspots", resourceCulture);
             }
         }
 
@@ -112,8 +101,7 @@ namespace Crime_Analysis.My.Resources
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("Probability", resourceCulture));
-                return (Bitmap) objectValue;
+                return (Bitmap) ResourceManager.GetObject("Probability", resourceCulture);
             }
         }
 
@@ -121,8 +109,7 @@ namespace Crime_Analysis.My.Resources
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("SampleWeekly", resourceCulture));
-                return (Bitmap) objectValue;
+                return (Bitmap) ResourceManager.GetObject("SampleWeekly", resourceCulture);
             }
         }
 
@@ -130,8 +117,7 @@ namespace Crime_Analysis.My.Resources
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("Temporal32", resourceCulture));
-                return (Icon) objectValue;
+                return (Icon) ResourceManager.GetObject("Temporal32", resourceCulture);
             }
         }
 
@@ -139,8 +125,7 @@ namespace Crime_Analysis.My.Resources
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("Timeline", resourceCulture));
-                return (Bitmap) objectValue;
+                return (Bitmap) ResourceManager.GetObject("Timeline", resourceCulture);
             }
         }
 
@@ -148,8 +133,7 @@ namespace Crime_Analysis.My.Resources
         {
             get
             {
-                object objectValue = RuntimeHelpers.GetObjectValue(ResourceManager.GetObject("Timeline32", resourceCulture));
-                return (Icon) objectValue;
+                return (Icon) ResourceManager.GetObject("Timeline32", resourceCulture);
             }
         }
 
@@ -173,8 +157,7 @@ namespace Crime_Analysis.My.Resources
             {
                 if (ReferenceEquals(resourceMan, null))
                 {
-                    ResourceManager manager = new ResourceManager("Crime_Analysis.Resources", typeof(Resources).Assembly);
-                    resourceMan = manager;
+                    resourceMan = new ResourceManager("Crime_Analysis.Resources", typeof(Resources).Assembly);
                 }
                 return resourceMan;
             }
