@@ -47,17 +47,17 @@ namespace Crime_Analysis
             base.SuspendLayout();
             this.btnClose.Anchor = ((AnchorStyles.Bottom | AnchorStyles.Right));
             this.btnClose.DialogResult = DialogResult.Cancel;
-            this.btnClose.Location = new Point(226, 0x8d);
+            this.btnClose.Location = new Point(226, 141);
             this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new Size(0x48, 0x18);
+            this.btnClose.Size = new Size(72, 24);
             this.btnClose.TabIndex = 1;
             this.btnClose.Text = "Close";
             this.btnClose.UseVisualStyleBackColor = true;
             this.picSample.Anchor = ((((AnchorStyles.Top | AnchorStyles.Bottom) 
                         | AnchorStyles.Left) | AnchorStyles.Right));
-            this.picSample.Location = new Point(0x10, 0x10);
+            this.picSample.Location = new Point(16, 16);
             this.picSample.Name = "picSample";
-            this.picSample.Size = new Size(290, 0x6d);
+            this.picSample.Size = new Size(290, 109);
             this.picSample.SizeMode = PictureBoxSizeMode.Zoom;
             this.picSample.TabIndex = 0;
             this.picSample.TabStop = false;
@@ -65,7 +65,7 @@ namespace Crime_Analysis
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
             this.CancelButton = this.btnClose;
-            this.ClientSize = new Size(0x142, 0xb5);
+            this.ClientSize = new Size(322, 181);
             base.ControlBox = false;
             base.Controls.Add(this.btnClose);
             base.Controls.Add(this.picSample);
@@ -73,7 +73,7 @@ namespace Crime_Analysis
                 resources.GetObject("$this.Icon"));
             base.MaximizeBox = false;
             base.MinimizeBox = false;
-            this.MinimumSize = new Size(0x152, 0xd9);
+            this.MinimumSize = new Size(338, 217);
             base.Name = "ChartImage";
             base.ShowInTaskbar = false;
             base.StartPosition = FormStartPosition.CenterParent;
