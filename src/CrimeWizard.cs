@@ -465,12 +465,12 @@ namespace Crime_Analysis
             }
         }
 
-        // n is 1 for a week of 24 hour slots, 2 for a year of 12 month slots. The chart gets an
-        // overlay of its own: a row of cells per weekday, Sunday on top, and its total beside it.
-        private void CreateChart(Globals.Week oWeek, double[] RowSums, int n, string Title, string kind, bool bCreateSWD)
+        // iPeriod is 1 for a week of 24 hour slots, 2 for a year of 12 month slots. The chart gets
+        // an overlay of its own: a row of cells per weekday, Sunday on top, and its total beside it.
+        private void CreateChart(Globals.Week oWeek, double[] RowSums, int iPeriod, string Title, string kind, bool bCreateSWD)
         {
             int iSlots = 24;
-            if (n == 2)
+            if (iPeriod == 2)
             {
                 iSlots = 12;
             }
@@ -487,7 +487,7 @@ namespace Crime_Analysis
                     for (int iSlot = 0; iSlot <= loopTo; iSlot++)
                     {
                         Loader.SIS.CreateRectangle(iSlot, y, iSlot + 1, y + 1);
-                        if (n == 1)
+                        if (iPeriod == 1)
                         {
                             Loader.SIS.SetFlt(0, 0, "Incidents#", oWeek.Days[iDay].Hours[iSlot]);
                         }
@@ -506,7 +506,7 @@ namespace Crime_Analysis
                 for (int iSlot = 0; iSlot <= loopTo2; iSlot++)
                 {
                     string sHeading = Conversions.ToString(iSlot);
-                    if (n == 2)
+                    if (iPeriod == 2)
                     {
                         sHeading = DateAndTime.MonthName(iSlot + 1, true);
                     }
@@ -521,7 +521,7 @@ namespace Crime_Analysis
             {
                 Rounding = 2;
             }
-            if (n == 1)
+            if (iPeriod == 1)
             {
                 CreateDaysTheme(RowSums, !bCreateSWD);
                 CreateDayLabelTheme(Rounding, !bCreateSWD);
