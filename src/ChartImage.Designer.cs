@@ -16,7 +16,7 @@ namespace Crime_Analysis
         private PictureBox _picSample;
 
         // Methods
-        public ChartImage() : base()
+        public ChartImage()
         {
             this.InitializeComponent();
         }
